@@ -127,7 +127,7 @@ public static class Host
             CallAll("Update");
             Input.keyDown = KeyCode.None;
         }
-        else if (button != null && button.GetParameters().Length == 0)
+        else if (button != null)
         {
             button.Invoke(ui, null);
         }
