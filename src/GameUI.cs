@@ -469,6 +469,7 @@ public class GameUI : MonoBehaviour
                 GlovalScripts.riRuck_falg = true;
                 GlovalScripts.gv_speed_val = 1;
                 GlovalScripts.fly_Up_state_flag = true;
+                weel_Obj.gameObject.SetActive(false);
             }
             else if (GlovalScripts.gv_level_Index == 5)
             {
@@ -1292,15 +1293,20 @@ public class GameUI : MonoBehaviour
 
         else if (GlovalScripts.gv_level_Index == 9 && GlovalScripts.gv_stage_val == 0)
         {
-            // At level 9 the stage advances and the index wraps to 0. Only the globals change in
-            // these branches.
+            // At level 9 the stage advances, the index wraps to 0 and the mission scene reloads.
             GlovalScripts.gv_level_Index = 0;
             GlovalScripts.gv_stage_val = 1;
+            Time.timeScale = 1;
+            GlovalScripts.g_admob_flag = true;
+            Application.LoadLevel("Jet Plane (2 Axis)");
         }
         else if (GlovalScripts.gv_level_Index == 9 && GlovalScripts.gv_stage_val == 1)
         {
             GlovalScripts.gv_level_Index = 0;
             GlovalScripts.gv_stage_val = 2;
+            Time.timeScale = 1;
+            GlovalScripts.g_admob_flag = true;
+            Application.LoadLevel("Jet Plane (2 Axis)");
         }
    
         // Progress is stored under a single key for all stages, and only when the new index is

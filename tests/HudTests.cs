@@ -321,13 +321,14 @@ public class RuleTests : SceneTest
     [Theory]
     [InlineData(0)]
     [InlineData(1)]
-    public void NextLevelAtNineMovesTheStageOnWithoutReloading(int stage)
+    public void NextLevelAtNineMovesTheStageOnAndReloads(int stage)
     {
-        Run("gv_stage_val=" + stage, "gv_level_Index=9", "load", "next_level");
+        Run("gv_stage_val=" + stage, "gv_level_Index=9", "load", "Chang_Level_Succese_flag=true", "frames 1", "next_level");
 
         Assert.Equal(stage + 1, GlovalScripts.gv_stage_val);
         Assert.Equal(0, GlovalScripts.gv_level_Index);
-        Assert.Equal(0, Printed("load level: " + Host.SceneName));
+        Assert.Equal(1, Printed("load level: " + Host.SceneName));
+        Assert.Equal(1f, Time.timeScale);
     }
 
     [Theory]
