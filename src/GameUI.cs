@@ -924,8 +924,8 @@ public class GameUI : MonoBehaviour
             auto_mode_sprite.spriteName = "yoke_0";
         }
 
-        missile_Count.text = string.Empty + GlovalScripts.gv_rocket_Count.ToString() + string.Empty;
-        bomb_Count.text = string.Empty + GlovalScripts.gv_bomb_Count.ToString() + string.Empty;
+        missile_Count.text = GlovalScripts.gv_rocket_Count.ToString();
+        bomb_Count.text = GlovalScripts.gv_bomb_Count.ToString();
 
         if (GlovalScripts.gv_bomb_Count == 0 && !bomb_fill_flag)
         {//reload
