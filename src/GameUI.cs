@@ -1076,7 +1076,6 @@ public class GameUI : MonoBehaviour
 
         }
         //Level01 Brifing
-        //Level01 Brifing
         if (brifing_flag)
         {
 
