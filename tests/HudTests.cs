@@ -49,7 +49,7 @@ public abstract class SceneTest
     }
 }
 
-public class JobTests : SceneTest
+public class HudTests : SceneTest
 {
     [Fact]
     public void MissionStartLaysOutStageOneLevelEleven()
